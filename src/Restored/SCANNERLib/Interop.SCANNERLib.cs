@@ -201,4 +201,14 @@ namespace SCANNERLib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(-552)]
         void AboutBox();
     }
+
+    [ComImport, Guid("280E4435-54EE-402D-B86C-ED3AC662AD0D"), CoClass(typeof(ScannerClass))]
+    public interface Scanner : _DScanner, _DScannerEvents_Event
+    {
+    }
+
+    [ComVisible(false), TypeLibType((short)0x10)]
+    public interface _DScannerEvents_Event
+    {
+    }
 }
