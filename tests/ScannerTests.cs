@@ -225,7 +225,7 @@ public class ScannerTests : IDisposable
     }
 
     [Fact]
-    public void WriteBinaryWritesTheActivePageToTheField()
+    public void WriteBinaryIsDoneWithAPageAndAField()
     {
         Scanner scanner = Pages("text zero");
         Assert.True(scanner.WriteBinary(new object()));
@@ -234,6 +234,6 @@ public class ScannerTests : IDisposable
     [Fact]
     public void AboutBoxNamesTheStandIn()
     {
-        Assert.Contains("stand-in", Printed(() => new Scanner().AboutBox()));
+        Assert.StartsWith("Scanner control stand-in", Printed(() => new Scanner().AboutBox()));
     }
 }
