@@ -5,7 +5,7 @@ namespace SCANNERLib
     using System.Runtime.InteropServices;
     using stdole;
 
-    [ComImport, Guid("280E4435-54EE-402D-B86C-ED3AC662AD0D"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType((short)0x1010)]
+    [ComImport, Guid("280E4435-54EE-402D-B86C-ED3AC662AD0D"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
     public interface _DScanner
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x34)]
@@ -207,7 +207,7 @@ namespace SCANNERLib
     {
     }
 
-    [ComVisible(false), TypeLibType((short)0x10)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _DScannerEvents_Event
     {
     }
