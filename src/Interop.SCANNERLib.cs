@@ -1,6 +1,5 @@
 namespace SCANNERLib
 {
-    using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using stdole;
