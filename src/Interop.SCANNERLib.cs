@@ -43,7 +43,7 @@ namespace SCANNERLib
         string GetImageSourceName(short iIndex);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x45)]
         int GetHorzScrollBarPos();
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(70)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x46)]
         int GetVertScrollBarPos();
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x47)]
         void SetScrollBarPos(int x, int y);
@@ -63,7 +63,7 @@ namespace SCANNERLib
         bool SaveAllPage2TIF([MarshalAs(UnmanagedType.BStr)] string strFileName, bool bSaveMultiPage2OneFile, short iStartSerialno);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x4f)]
         bool SelectImageSourceByIndex(short iIndex);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(80)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x50)]
         void SetActivePageNo(short iPageNo);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x51)]
         void SetHashBrushValue(short iBrushStyle, [ComAliasName("stdole.OLE_COLOR")] uint clrForeColor, [ComAliasName("stdole.OLE_COLOR")] uint clrBackColor);
@@ -83,7 +83,7 @@ namespace SCANNERLib
         void GetCaptureArea(ref double iLeft, ref double iTop, ref double iWidth, ref double iHeight);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x59)]
         void RotateAt(double iAngle);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(90)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x5a)]
         int OCRGetRecognizedCharBottom(int iCharIndex);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x5b)]
         int OCRGetRecognizedCharCode(int iCharIndex);
@@ -103,7 +103,7 @@ namespace SCANNERLib
         int OCRGetRecognizedCharTop(int iCharIndex);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x63)][return: MarshalAs(UnmanagedType.BStr)]
         string OCRGetRecognizedText();
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(100)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x64)]
         bool OCRIsRecognizing();
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x65)]
         bool OCRSaveRecognizedText([MarshalAs(UnmanagedType.BStr)] string strTextFile);
@@ -123,7 +123,7 @@ namespace SCANNERLib
         void PDFSetEncryption128bit(bool bEnablePrinting, bool bEnableHiQualityPrinting, bool bEnableEditing, bool bEnableExtraction, bool bEnableModifyAnnotations, bool bEnableFillForms, bool bEnableExtractionText, bool bEnableAssemblyDocument);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x6d)]
         void ConvertTo8bpp();
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(110)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x6e)]
         void ConvertTo1bpp();
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x6f)]
         void ConvertTo4bpp();
@@ -143,7 +143,7 @@ namespace SCANNERLib
         short BarCodeGetScore(short iIndex);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x77)][return: MarshalAs(UnmanagedType.BStr)]
         string BarCodeGetType(short iIndex);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(120)][return: MarshalAs(UnmanagedType.BStr)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x78)][return: MarshalAs(UnmanagedType.BStr)]
         string BarCodeGetValue(short iIndex);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x79)]
         short BarCodeReadByZone(int iLeft, int iTop, int iWidth, int iHeight);
@@ -163,7 +163,7 @@ namespace SCANNERLib
         bool PDFDrawRectangle(int iPageNo, int iLeft, int iTop, int iWidth, int iHeight, short iBorderWidth, short iRedColor, short iGreenColor, short iBlueColor);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x81)]
         bool PDFDrawText(int iPageNo, int iX, int iY, [MarshalAs(UnmanagedType.BStr)] string strText, int iFontID, short iFontSize, short iRotation);
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(130)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x82)]
         bool PDFDrawTextAlign(int iPageNo, int iX, int iY, [MarshalAs(UnmanagedType.BStr)] string strText, int iFontID, short iFontSize, short iAlign);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x83)]
         bool PDFEmbedFont(int iFontID);
@@ -183,7 +183,7 @@ namespace SCANNERLib
         void OCRScanTextAsync(bool bAsync);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x8b)]
         void OCR2SearchablePDFStop();
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(140)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x8c)]
         bool SaveAllPage2Docx([MarshalAs(UnmanagedType.BStr)] string strFileName, bool bSaveMultiPage2OneFile, short iStartSerialno);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0x8d)]
         bool DocxAddChar(short iPageNo, [MarshalAs(UnmanagedType.BStr)] string strChar, int iCol, int iRow, [MarshalAs(UnmanagedType.BStr)] string strFontName, short iFontSize, short iBgColorR, short iBgColorG, short iBgColorB, short iFgColorR, short iFgColorG, short iFgColorB, bool bBold, bool bItalic, bool bUnderline);
